@@ -1,5 +1,3 @@
-using Volo.Abp.Data;
-
 namespace Zalvotia.Ics.AccessControl;
 
 public static class AccessControlDbProperties
