@@ -1,9 +1,6 @@
-using System.Collections.Generic;
 using System.Threading.Tasks;
-using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
-using Volo.Abp;
 using Volo.Abp.Settings;
 using Xunit;
 
@@ -14,11 +11,7 @@ public class SettingsTests
     [Fact]
     public async Task Module_boot_defines_both_settings_hidden_visible_to_clients_with_english_texts()
     {
-        using var application = await AbpApplicationFactory.CreateAsync<AccessControlDomainModule>(options =>
-            options.Services.ReplaceConfiguration(new ConfigurationBuilder()
-                .AddInMemoryCollection(new Dictionary<string, string> { ["Abp:Telemetry:IsEnabled"] = "false" })
-                .Build()));
-        await application.InitializeAsync();
+        using var application = await TestApplication.StartAsync<AccessControlDomainModule>();
         var settings = application.ServiceProvider.GetRequiredService<SettingDefinitionManager>();
         var localizerFactory = application.ServiceProvider.GetRequiredService<IStringLocalizerFactory>();
 
